@@ -1,0 +1,9 @@
+namespace MisaTor.SmartBrowser.Mui
+{
+    /// <summary>
+    /// Declares no members, so instances carry no state or behavior.
+    /// </summary>
+    public class SmartBrowserMuiHack
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using MisaTor.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model;
+
+using Prism.Events;
+
+namespace MisaTor.Revit.FramingExtensions4D.Classes.Framing.Update.TopBottomPlates.ViewModel
+{
+    /// <summary>
+    /// Prism event; subscribers receive the CustomConnectionBase passed when top cover blocks are
+    /// added or removed.
+    /// </summary>
+    public class TopCoverBlockItemsAddedOrRemovedEvent : PubSubEvent<CustomConnectionBase>
+    {
+
+    }
+}

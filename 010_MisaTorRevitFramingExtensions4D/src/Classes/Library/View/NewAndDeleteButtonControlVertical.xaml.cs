@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MisaTor.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Логика взаимодействия для NewAndDeleteButtonControlVertical.xaml
+    /// </summary>
+    public partial class NewAndDeleteButtonControlVertical : UserControl
+    {
+        /// <summary>
+        /// The vertical counterpart of NewAndDeleteButtonControl, built entirely from its own XAML.
+        /// </summary>
+        public NewAndDeleteButtonControlVertical()
+        {
+            InitializeComponent();
+        }
+    }
+}
