@@ -1,6 +1,3 @@
-using MisaTor.Common.Extensions;
-using MisaTor.Geometry.Extensions;
-using MisaTor.GeometryAnalyzer.Extensions;
 using MisaTor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using MisaTor.GeometryAnalyzer.Models;
 using Autodesk.Revit.DB;
