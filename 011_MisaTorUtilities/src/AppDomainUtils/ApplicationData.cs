@@ -1,5 +1,4 @@
 using System;
-using MisaTor.Utilities.DialogBoxes;
 using MisaTor.Utilities.FileUtils;
 using MisaTor.Utilities.SerializationUtils;
 using Autodesk.Revit.UI;
@@ -231,7 +230,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// Folder creation walks the segments of FileName, not of Folder.
+		/// Creates Folder when it does not exist.
 		/// </summary>
 		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
 		{
@@ -239,14 +238,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 
 			if (!Directory.Exists(localApplicationData))
 			{
-				string[] parts = FileName.Split('\\');
-				string folderSum = Folder;
-				foreach (string t in parts)
-				{
-					folderSum = folderSum + @"\" + t;
-					if (!Directory.Exists(folderSum))
-						Directory.CreateDirectory(folderSum);
-				}
+				Directory.CreateDirectory(localApplicationData);
 			}
 
 			string localFileName = localApplicationData + @"\" + FileName;
