@@ -1,0 +1,8 @@
+namespace MisaTor.Wpf.Styles;
+
+/// <summary>
+/// The resources of the parts shared by every theme.
+/// </summary>
+public class CommonTheme : IThemeResources
+{
+}

@@ -1,0 +1,7 @@
+namespace MisaTor.Wpf.Styles;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}

@@ -1,0 +1,11 @@
+namespace MisaTor.CommonControls.UI
+{
+    /// <summary>
+    /// How much of a tool's settings the user is shown.
+    /// </summary>
+    public enum UserProficiencyLevel
+    {
+        Novice,
+        Advanced
+    }
+}

@@ -1,0 +1,9 @@
+namespace MisaTor.Wpf.Controls
+{
+    /// <summary>
+    /// Created by the preloader so that this library is loaded before any view needs it.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
