@@ -46,9 +46,9 @@ namespace MisaTor.Tests
         [Fact]
         public void RadiatorSymbolInfo_ToString_GivesSymbolIdPowerAndLength()
         {
-            var info = new RadiatorSymbolInfo(new FamilySymbol(new ElementId(42)), 1500, 2);
+            var info = new RadiatorSymbolInfo(new FamilySymbol(new Document()), 1500, 2);
 
-            Assert.Equal("symbolId=42;Power=1500;Length=2", info.ToString());
+            Assert.Equal("symbolId=1;Power=1500;Length=2", info.ToString());
         }
     }
 }

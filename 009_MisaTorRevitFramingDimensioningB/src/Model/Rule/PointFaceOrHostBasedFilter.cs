@@ -1,0 +1,12 @@
+namespace MisaTor.Revit.FramingDimensioning.BusinessLogic.Model.Rule
+{
+    /// <summary>
+    /// Which point-based elements a rule takes: all, only face-based or only hosted ones.
+    /// </summary>
+    public enum PointFaceOrHostBasedFilter
+    {
+        All,
+        PointOnlyFaceBased,
+        PointOnlyHosted
+    }
+}
