@@ -2,7 +2,10 @@ using System;
 using System.Drawing;
 using System.IO;
 using Ac.Products;
+using Ac.Revit.Framing4D.UI.ViewModels;
+using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
+using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using MisaTor.Utilities.AppDomainUtils;
 using MisaTor.Utilities.ColorUtilities;
 using Xunit;
@@ -122,14 +125,16 @@ namespace MisaTor.Tests
         }
 
         [Fact]
-        public void SerializeXml_RoundTripsAndMissingFileGivesNull()
+        public void SerializeXml_RoundTripsAFrameConfigurationAndMissingFileGivesNull()
         {
-            ApplicationData.SerializeXml(new Component { Parameters = { new ComponentParameter { Key = "k", Value = "v" } } }, "component.xml");
+            ApplicationData.SerializeXml(new FrameConfigurationBase("Wall 1", "g-1", Config.ConfigurationType.Siding,
+                (int)StructuralMaterialType.Steel, "Exterior"), "frame.xml");
 
-            var read = (Component)ApplicationData.DeserializeXml(typeof(Component), "component.xml");
+            var read = (FrameConfigurationBase)ApplicationData.DeserializeXml(typeof(FrameConfigurationBase), "frame.xml");
 
-            Assert.Equal("v", Assert.Single(read.Parameters).Value);
-            Assert.Null(ApplicationData.DeserializeXml(typeof(Component), "missing.xml"));
+            Assert.Equal(("Wall 1", "g-1", Config.ConfigurationType.Siding, StructuralMaterialType.Steel, "Wall 1"),
+                (read.Name, read.Guid, read.Ct, read.StrMaterialType, read.DisplayName));
+            Assert.Null(ApplicationData.DeserializeXml(typeof(FrameConfigurationBase), "missing.xml"));
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses;
 using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.Enums;
-using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.Settings;
 using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.TabInfoProvider;
 using MisaTor.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB.Structure;
@@ -24,7 +23,7 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms
             "pack://application:,,,/MisaTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "WallFraming", "OpeningFrame");
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), 
             "pack://application:,,,/MisaTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", 
-            "pack://application:,,,/MisaTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "OpeningFrame");
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"), "pack://application:,,,/MisaTor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",
             "DoorFraming", "DoorFraming");
         private TreeNodeInfoVM _openingFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionOpeningFraming"),

@@ -1,4 +1,4 @@
-// Stand-in for the Revit API (Autodesk.Revit.DB): points and curves, as the add-in's code uses
+// Stand-in for the Revit API (Autodesk.Revit.DB): points, curves, planes and transforms, as the add-in's code uses
 // them. Revit's own assemblies need Revit to run.
 using System;
 
@@ -18,6 +18,10 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
+
+        public static XYZ operator +(XYZ left, XYZ right) => new XYZ(left.X + right.X, left.Y + right.Y, left.Z + right.Z);
+
+        public static XYZ operator *(XYZ point, double value) => new XYZ(point.X * value, point.Y * value, point.Z * value);
 
         public bool IsAlmostEqualTo(XYZ source) =>
             Math.Abs(X - source.X) <= Tolerance && Math.Abs(Y - source.Y) <= Tolerance && Math.Abs(Z - source.Z) <= Tolerance;
@@ -44,5 +48,23 @@ namespace Autodesk.Revit.DB
         }
 
         public static Line CreateBound(XYZ endPoint0, XYZ endPoint1) => new Line(endPoint0, endPoint1);
+    }
+
+    public class Plane
+    {
+        private Plane(XYZ normal, XYZ origin)
+        {
+            Normal = normal;
+            Origin = origin;
+        }
+
+        public XYZ Normal { get; }
+        public XYZ Origin { get; }
+
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
+    }
+
+    public class Transform
+    {
     }
 }

@@ -15,7 +15,10 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.PartConfiguration.PartView
         private bool _side = true;
         private bool _isMainGeomentryFrontEnabled = true;
 
-        public VisibilityVM() {}
+        public VisibilityVM()
+        {
+            PropertyChanged += SettingsChangeed;
+        }
 
         /// <summary>
         /// Copies only the three side flags; IncludePrecastConcreateToConreate and the read-only
@@ -23,6 +26,7 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.PartConfiguration.PartView
         /// </summary>
         public VisibilityVM(VisibilityVM from)
         {
+            PropertyChanged += SettingsChangeed;
             Back = from.Back;
             Front = from.Front;
             Side = from.Side;

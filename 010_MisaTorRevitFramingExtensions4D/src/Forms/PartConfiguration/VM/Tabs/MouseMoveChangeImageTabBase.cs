@@ -38,6 +38,11 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             : base(addTabAction, removeTabAction)
         { }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        { }
+
         /// <summary>
         /// Resets both previews to "&lt;BaseImageName&gt;_2D.png" and "_3D.png"; derived
         /// constructors call it after setting BaseImagePath and BaseImageName, since calling it

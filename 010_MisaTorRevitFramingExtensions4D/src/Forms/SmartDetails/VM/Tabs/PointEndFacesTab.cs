@@ -1,5 +1,4 @@
 using MisaTor.CommonControls.UI.TreeConfiguration.Classes;
-using MisaTor.CommonControls.UI.TreeConfiguration.Classes.Args;
 using MisaTor.Revit.FramingExtensions4D.Classes.Utils;
 using MisaTor.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Xml.Serialization;
 using MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using MisaTor.Revit.FramingExtensions4D.Classes.Utils;
-using MisaTor.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using MisaTor.ElementUtils.ElementTypeUtils;

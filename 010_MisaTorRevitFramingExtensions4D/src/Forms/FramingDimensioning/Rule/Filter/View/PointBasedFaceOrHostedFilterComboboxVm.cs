@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using MisaTor.CommonControls.UI.DisplayModel;
 using Ac.Mui;
-using MisaTor.Common.Model;
 using MisaTor.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 
 namespace MisaTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.Rule.Filter.View;

@@ -1,0 +1,14 @@
+namespace MisaTor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes
+{
+    /// <summary>
+    /// Identifies an element type by family, name and unique id, with its section size.
+    /// </summary>
+    public class CommonTypeInfoBase
+    {
+        public string TypeName { get; set; }
+        public string TypeFamilyName { get; set; }
+        public string TypeUID { get; set; }
+        public double Width { get; set; }
+        public double Depth { get; set; }
+    }
+}
