@@ -30,7 +30,7 @@ namespace MisaTor.Tests
         [Fact]
         public void CantReplaceWarningSwallower_RollsBackOnCannotMakeTypeAndOnThreeAttempts()
         {
-            var other = new FailureDefinitionId(Guid.NewGuid());
+            var other = new FailureDefinitionId();
 
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack,
                 Preprocess(BuiltInFailures.FamilyFailures.CannotMakeTypeCB, 0, out var shown));

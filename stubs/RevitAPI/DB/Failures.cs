@@ -1,6 +1,5 @@
 // Stand-in for the Revit API (Autodesk.Revit.DB): the failure-processing types that a
 // transaction hands to an IFailuresPreprocessor. Revit's own assemblies need Revit to run.
-using System;
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -21,21 +20,18 @@ namespace Autodesk.Revit.DB
         FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor);
     }
 
+    /// <summary>
+    /// Each instance stands for one kind of failure.
+    /// </summary>
     public class FailureDefinitionId
     {
-        public FailureDefinitionId(Guid guid)
-        {
-            Guid = guid;
-        }
-
-        public Guid Guid { get; }
     }
 
     public static class BuiltInFailures
     {
         public static class FamilyFailures
         {
-            public static readonly FailureDefinitionId CannotMakeTypeCB = new FailureDefinitionId(Guid.NewGuid());
+            public static readonly FailureDefinitionId CannotMakeTypeCB = new FailureDefinitionId();
         }
     }
 
