@@ -32,6 +32,7 @@ namespace MisaTor.Tests
             Assert.False(ConfigAppDomain.IsWoodFramingClt());
             Assert.True(ConfigAppDomain.IsSmartDocumentation());
             Assert.True(ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation());
+            ConfigAppDomain.SetValue("ApplicationData_ProductF37", null);
             ConfigAppDomain.SetValue("ApplicationData_SubProductF37", null);
         }
 
