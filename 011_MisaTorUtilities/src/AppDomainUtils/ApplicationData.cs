@@ -608,7 +608,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// Any failure while reading, including malformed XML, is turned into null.
+		/// With catchExceptions, any failure while reading, including malformed XML, is turned into null.
 		/// </summary>
 		public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
 		{
@@ -622,7 +622,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 				}
 				return null;
 			}
-			catch (Exception ex)
+			catch (Exception ex) when (catchExceptions)
 			{
 				return null;
 			}
@@ -646,8 +646,8 @@ namespace MisaTor.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// The target is cleared before the copy, so File.Copy does not fail on an existing
-		/// destination. All errors are swallowed, so a failed rename leaves the old file in place.
+		/// File.Copy overwrites an existing target, so a copy that fails, e.g. on a missing source,
+		/// leaves the target in place. All errors are swallowed, so a failed rename leaves the old file in place.
 		/// </summary>
 		public static void RenameFile(string pathOld, string pathNew)
 		{
@@ -657,10 +657,10 @@ namespace MisaTor.Utilities.AppDomainUtils
 				var fileOld = ApplicationData.GetFileName(pathOld, false);
 
 				//This is the full path to the existing file with the new file name
-				var fileNew = ApplicationData.GetFileName(pathNew, true);
+				var fileNew = ApplicationData.GetFileName(pathNew, false);
 
 				//This copies the existing file to a new file with a new file name.
-				File.Copy(fileOld, fileNew);
+				File.Copy(fileOld, fileNew, true);
 				File.Delete(fileOld);
 			}
 			catch (Exception)

@@ -47,8 +47,7 @@ namespace MisaTor.Utilities.ColorUtilities
 
 		/// <summary>
 		/// H, S, L and A are fractions in 0..1; H is multiplied by 6 to pick one of six hue
-		/// sextants. An H of exactly 1.0 gives sextant 6, which no case handles, so the result
-		/// stays grey at L.
+		/// sextants. An H of exactly 1.0 gives sextant 6, the same hue as 0.
 		/// </summary>
 		public static ColorRGB FromHSLA(double H, double S, double L, double A)
 		{
@@ -74,6 +73,7 @@ namespace MisaTor.Utilities.ColorUtilities
 				switch (sextant)
 				{
 					case 0:
+					case 6:
 						r = v;
 						g = mid1;
 						b = m;
