@@ -11,8 +11,8 @@ namespace MisaTor.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Returns false only when the view ends up with a name other than prefix plus name; a null
-        /// view, a blank combined name or an exception all return true.
+        /// Returns false, logging an error, when the view ends up with a name other than prefix plus
+        /// name or naming it throws; a null view or a blank combined name return true.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -79,7 +79,14 @@ namespace MisaTor.Revit.FramingExtensions4D.Classes.WorkShop
                 }
             }
             catch
-            { }
+            {
+                if(addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                }
+
+                return false;
+            }
             return true;
         }        
     }

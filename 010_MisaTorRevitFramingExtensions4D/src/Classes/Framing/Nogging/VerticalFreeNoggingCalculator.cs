@@ -39,10 +39,17 @@ public class VerticalFreeNoggingCalculator
                 {
                     FetchVerticalLinesAndBeamsSettings fs = vfn.Settings;
                     // Forces built-in-place openings to be included in the fetch. This writes to
-                    // the shared settings object, so the change persists for later users of these
-                    // settings.
+                    // the shared settings object, so the user's value is put back afterwards.
+                    bool dontTakeBuildInPlace = fs.OpeningSettings.DontTakeBuildInPlace;
                     fs.OpeningSettings.DontTakeBuildInPlace = false;
-                    res = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document, null, fs, true);
+                    try
+                    {
+                        res = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document, null, fs, true);
+                    }
+                    finally
+                    {
+                        fs.OpeningSettings.DontTakeBuildInPlace = dontTakeBuildInPlace;
+                    }
                 }
         }
         catch

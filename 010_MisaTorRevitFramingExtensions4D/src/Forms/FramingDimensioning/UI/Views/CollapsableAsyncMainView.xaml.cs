@@ -40,7 +40,7 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         public CollapsableAsyncMainView(AsyncMainViewModel viewModel, string title = null)
         {
             // The title is kept so it can be restored on expanding, because collapsing sets the
-            // window title to empty.
+            // window title to empty; without one, the window's own title is kept.
             _title = title;
             Preloader.Load();
             InitializeComponent();
@@ -151,13 +151,14 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
                 this.Width = _widthOnStart;
                 var xamlImage = (((Button)sender).Content as XamlImage);
                 xamlImage.SetResourceReference(Control.TemplateProperty, "Icon_ArrowsLeft");
-                this.Title = _title;
+                this.Title = _title ?? this.Title;
             }
             else
             {
                 this.Width = _widthCollapsed;
                 var xamlImage = (((Button)sender).Content as XamlImage);
                 xamlImage.SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
+                _title ??= this.Title;
                 this.Title = "";
             }
         }
