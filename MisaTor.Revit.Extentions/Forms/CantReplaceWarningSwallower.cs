@@ -14,8 +14,8 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
     /// </summary>
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        var fma = failuresAccessor.GetFailureMessages();
-        foreach (FailureMessageAccessor failure in fma)
+        var failureMessages = failuresAccessor.GetFailureMessages();
+        foreach (FailureMessageAccessor failure in failureMessages)
 	    {
             // Three or more attempted resolutions means retrying will not help; the user is told
             // before the rollback.
