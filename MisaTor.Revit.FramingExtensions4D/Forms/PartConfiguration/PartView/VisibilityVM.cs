@@ -13,7 +13,7 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.PartConfiguration.PartView
         private bool _back = false;
         private bool _front = true;
         private bool _side = true;
-        private bool _isMainGeomentryFrontEnabled = true;
+        private bool _isMainGeomentryFrontReadOnly = true;
 
         public VisibilityVM()
         {
@@ -71,10 +71,10 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.PartConfiguration.PartView
         [XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly
         {
-            get => _isMainGeomentryFrontEnabled;
+            get => _isMainGeomentryFrontReadOnly;
             set
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
             }
         }

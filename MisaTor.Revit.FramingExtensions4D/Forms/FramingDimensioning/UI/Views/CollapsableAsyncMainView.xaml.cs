@@ -108,10 +108,10 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         public override void OnApplyTemplate()
         {
-            var template = GetTemplateChild("btnCollapse");
-            if (template != null)
+            var templateChild = GetTemplateChild("btnCollapse");
+            if (templateChild != null)
             {
-                var button = template as Button;
+                var button = templateChild as Button;
                 button.Click += btnCollapseClick;
             }
 
@@ -125,11 +125,11 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         public void SetStartAsCollapsed()
         {
             _startCollapsed = true;
-            var template = this.GetTemplateChild("btnCollapse");
+            var templateChild = this.GetTemplateChild("btnCollapse");
             this.Width = _widthCollapsed;
-            if (template != null)
+            if (templateChild != null)
             {
-                var button = template as Button;
+                var button = templateChild as Button;
                 var xamlImage = button.Content as XamlImage;
                 // Right arrow marks the collapsed state; btnCollapseClick switches it back to the
                 // left arrow on expand.
