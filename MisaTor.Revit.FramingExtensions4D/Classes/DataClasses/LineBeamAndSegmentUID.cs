@@ -9,17 +9,17 @@ namespace MisaTor.Revit.FramingExtensions4D.Classes.DataClasses
     /// </summary>
     public class LineBeamAndSegmentUID
     {
-        public LineBeamAndSegmentUID(Line segmentLine, string segmentUid, FamilyInstance segmentBeam, StudType typeOStud)
+        public LineBeamAndSegmentUID(Line segmentLine, string segmentUid, FamilyInstance segmentBeam, StudType typeOfStud)
         {
             SegmentLine = segmentLine;
             SegmentUid = segmentUid;
             SegmentBeam = segmentBeam;
-            TypeOStud = typeOStud;
+            TypeOfStud = typeOfStud;
         }
 
         public Line SegmentLine { get; set; }
         public string SegmentUid { get; set; }
         public FamilyInstance SegmentBeam { get; set; }
-        public StudType TypeOStud { get; set; }
+        public StudType TypeOfStud { get; set; }
     }
 }

@@ -18,7 +18,7 @@ public  class ElementToSplitInfo:LineBeamAndSegmentUID
     /// </summary>
     public ElementToSplitInfo(Line segmentLine, string segmentUid, 
         FamilyInstance segmentBeam, double gap, 
-        StudType typeOStud = StudType.INVALID,ItemInJoinVm? item=null):base(segmentLine, segmentUid, segmentBeam, typeOStud)
+        StudType typeOfStud = StudType.INVALID,ItemInJoinVm? item=null):base(segmentLine, segmentUid, segmentBeam, typeOfStud)
     {
         CustomItemRepresentingBeam = item;
         Gap = gap;
