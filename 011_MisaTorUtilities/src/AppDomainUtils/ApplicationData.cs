@@ -40,12 +40,12 @@ namespace MisaTor.Utilities.AppDomainUtils
 			string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ProductFolder = Properties.Resources.ApplicationData_ProductF37;
 			string SubProductFolder = Properties.Resources.ApplicationData_SubProductF37;
-			string ProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
+			string ConfiguredProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
 			SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF37", SubProductFolder);
 			
 			SubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF37_HACK", SubProductFolder);
 
-			string localApplicationData = Path.Combine(ProductFolder2, SubProductFolder);
+			string localApplicationData = Path.Combine(ConfiguredProductFolder, SubProductFolder);
 			return Path.Combine(specialFolder, localApplicationData);
 		}
 		public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
@@ -65,9 +65,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 		{
 			string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ProductFolder = Properties.Resources.ApplicationData_ProductF37;
-			string ProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
+			string ConfiguredProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
 			string SubProductFolder = toolName;
-			string localApplicationData = Path.Combine(ProductFolder2, SubProductFolder);
+			string localApplicationData = Path.Combine(ConfiguredProductFolder, SubProductFolder);
 
 			string result =  Path.Combine(specialFolder, localApplicationData);
 
@@ -87,9 +87,8 @@ namespace MisaTor.Utilities.AppDomainUtils
 		{
 			string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ProductFolder = Properties.Resources.ApplicationData_ProductF37;
-			string ProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
-			string localApplicationData = ProductFolder2;
-			return Path.Combine(specialFolder, localApplicationData);
+			string ConfiguredProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
+			return Path.Combine(specialFolder, ConfiguredProductFolder);
 		}
 
 		/// <summary>
@@ -104,19 +103,19 @@ namespace MisaTor.Utilities.AppDomainUtils
 			string ProductFolder = Properties.Resources.ApplicationData_ProductF37;
 			string SubProductFolder = Properties.Resources.ApplicationData_SubProductF37;
 
-			string ProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
-			string SubProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_SubProductF37", SubProductFolder);
+			string ConfiguredProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
+			string ConfiguredSubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF37", SubProductFolder);
 			// These product variants read a separate static sub-product key. The _HACK key below
 			// still overrides it.
 			if(ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
 			{
-				SubProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_SubProductF37StaticFolder", SubProductFolder);
+				ConfiguredSubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF37StaticFolder", SubProductFolder);
 			}
 
 
-			SubProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_SubProductF37_HACK", SubProductFolder2);
+			ConfiguredSubProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductF37_HACK", ConfiguredSubProductFolder);
 
-			string localApplicationData = Path.Combine(ProductFolder2, SubProductFolder2);
+			string localApplicationData = Path.Combine(ConfiguredProductFolder, ConfiguredSubProductFolder);
 			localApplicationData = Path.Combine(localApplicationData, FileName);
 
 			string fileWithoutPath = Path.GetFileName(localApplicationData);
@@ -165,9 +164,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 									// example data.xml becomes data1.xml, then data2.xml, until an
 									// unused name is found. Path.GetFileNameWithoutExtension drops
 									// any subfolder given in FileName.
-									string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 												   Path.GetExtension(FileName);
-									localFileName = Path.Combine(folder, name1);
+									localFileName = Path.Combine(folder, indexedName);
 									index++;
 								} while (File.Exists(localFileName));
 							}
@@ -181,9 +180,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 							int index = 1;
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 											   Path.GetExtension(FileName);
-								localFileName = Path.Combine(folder, name1);
+								localFileName = Path.Combine(folder, indexedName);
 								index++;
 							} while (File.Exists(localFileName));
 
@@ -263,9 +262,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 								int index = 1;
 								do
 								{
-									string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 												   Path.GetExtension(FileName);
-									localFileName = Path.Combine(localApplicationData, name1);
+									localFileName = Path.Combine(localApplicationData, indexedName);
 									index++;
 								} while (File.Exists(localFileName));
 							}
@@ -277,9 +276,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 							int index = 1;
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 											   Path.GetExtension(FileName);
-								localFileName = Path.Combine(localApplicationData, name1);
+								localFileName = Path.Combine(localApplicationData, indexedName);
 								index++;
 							} while (File.Exists(localFileName));
 
@@ -323,12 +322,12 @@ namespace MisaTor.Utilities.AppDomainUtils
 		{
 			string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ProductFolder = Properties.Resources.ApplicationData_ProductF37;
-			string ProductFolder2 = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
-			string folder = Path.Combine(specialFolder, ProductFolder2);
+			string ConfiguredProductFolder = ConfigAppDomain.GetValue("ApplicationData_ProductF37", ProductFolder);
+			string folder = Path.Combine(specialFolder, ConfiguredProductFolder);
 
 			if (!Directory.Exists(folder))
 			{
-				string[] parts = ProductFolder2.Split('\\');
+				string[] parts = ConfiguredProductFolder.Split('\\');
 				string folderSum = specialFolder;
 				foreach (string folderName in parts)
 				{
@@ -360,9 +359,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 								int index = 1;
 								do
 								{
-									string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 												   Path.GetExtension(FileName);
-									localFileName = Path.Combine(folder, name1);
+									localFileName = Path.Combine(folder, indexedName);
 									index++;
 								} while (File.Exists(localFileName));
 							}
@@ -374,9 +373,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 							int index = 1;
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 											   Path.GetExtension(FileName);
-								localFileName = Path.Combine(folder, name1);
+								localFileName = Path.Combine(folder, indexedName);
 								index++;
 							} while (File.Exists(localFileName));
 
@@ -486,9 +485,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 								int index = 1;
 								do
 								{
-									string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+									string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 												   Path.GetExtension(FileName);
-									localFileName = Path.Combine(folder, name1);
+									localFileName = Path.Combine(folder, indexedName);
 									index++;
 								} while (File.Exists(localFileName));
 							}
@@ -500,9 +499,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 							int index = 1;
 							do
 							{
-								string name1 = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
+								string indexedName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() +
 											   Path.GetExtension(FileName);
-								localFileName = Path.Combine(folder, name1);
+								localFileName = Path.Combine(folder, indexedName);
 								index++;
 							} while (File.Exists(localFileName));
 
@@ -530,9 +529,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 				{
 					using (FileStream fs = new FileStream(localFileName, FileMode.Create))
 					{
-						using (TextWriter tw1 = new StreamWriter(fs))
+						using (TextWriter writer = new StreamWriter(fs))
 						{
-							tw1.WriteLine("some text");
+							writer.WriteLine("some text");
 						}
 					}
 					File.Delete(localFileName);
@@ -554,9 +553,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 				{
 					using (FileStream fs = new FileStream(localFileName, FileMode.Create))
 					{
-						using (TextWriter tw1 = new StreamWriter(fs))
+						using (TextWriter writer = new StreamWriter(fs))
 						{
-							tw1.WriteLine("sometext");
+							writer.WriteLine("sometext");
 						}
 					}
 					File.Delete(localFileName);
@@ -588,9 +587,9 @@ namespace MisaTor.Utilities.AppDomainUtils
 				{
 					using (FileStream fs = new FileStream(fileName, FileMode.Create))
 					{
-						using (TextWriter tw1 = new StreamWriter(fs))
+						using (TextWriter writer = new StreamWriter(fs))
 						{
-							tw1.WriteLine("some text");
+							writer.WriteLine("some text");
 						}
 					}
 					File.Delete(fileName);

@@ -16,7 +16,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 		public static string SmartDockVendorDomainKey = "SmartDockVendorDomainValue";
 		public static string GetComponentLibaryPathToMetricOrImperial()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.LibraryPathFull", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.LibraryPathFull", "");
 		}
 
 		public static void SetComponentLibaryPath(string path)
@@ -33,7 +33,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 
 		public static string GetComponentLibaryPath()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.LibraryPath", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.LibraryPath", "");
 		}
 
 		public static void SetComponentLibaryPathDomain(string path)
@@ -51,7 +51,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 		{
 			try
 			{
-				return GetValue("MisaTor.Domain.LibraryPath", "").ToString();
+				return GetValue("MisaTor.Domain.LibraryPath", "");
 			}
 			catch
 			{
@@ -65,7 +65,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 		{
 			try
 			{
-				return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+				return GetValue("Ac.Domain.DataFolderPath", "");
 			}
 			catch
 			{
@@ -194,7 +194,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 
 		public static string GetComponentDisplayName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.ComponentDisplayName", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.ComponentDisplayName", "");
 		}
 
 		public static void SetActiveFunction(string value)
@@ -203,12 +203,12 @@ namespace MisaTor.Utilities.AppDomainUtils
 		}
 		public static string GetActiveFunction()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.ActiveFunction", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.ActiveFunction", "");
 		}
 
 		public static string GetComponentName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.ComponentName", "tools4revit").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.ComponentName", "tools4revit");
 		}
 
 		public static void SetDisplayVersion(string displayVersion)
@@ -218,7 +218,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 
 		public static string GetDisplayVersion()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.DisplayVersion", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.DisplayVersion", "");
 		}
 
 		public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -228,7 +228,7 @@ namespace MisaTor.Utilities.AppDomainUtils
 
 		public static string GetComponentProgramDataForlder()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF37.ProgramDataForlder", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF37.ProgramDataForlder", "");
 		}
 
 		public static void ShowHelp()
