@@ -218,7 +218,6 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms
             treeNodesInfoVM.Nogging2.PreviewResourceImage = previewImagesprefix + treeNodesInfoVM.Nogging2.PreviewResourceImage;
             treeNodesInfoVM.VerticalNogging.PreviewResourceImage = previewImagesprefix + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed preview name "Bracing" for this host.
-            treeNodesInfoVM.Brace.PreviewResourceImage = treeNodesInfoVM.Brace.PreviewResourceImage;
             return treeNodesInfoVM;
         }
         /// <summary>
@@ -280,7 +279,6 @@ namespace MisaTor.Revit.FramingExtensions4D.Forms
             treeNodesInfoVM.Nogging.PreviewResourceImage = previewImagesprefix + treeNodesInfoVM.Nogging.PreviewResourceImage;
             treeNodesInfoVM.Nogging2.PreviewResourceImage = previewImagesprefix + treeNodesInfoVM.Nogging2.PreviewResourceImage;
             treeNodesInfoVM.VerticalNogging.PreviewResourceImage = previewImagesprefix + treeNodesInfoVM.VerticalNogging.PreviewResourceImage;
-            treeNodesInfoVM.Brace.PreviewResourceImage = treeNodesInfoVM.Brace.PreviewResourceImage;
             return treeNodesInfoVM;
         }
         /// <summary>
